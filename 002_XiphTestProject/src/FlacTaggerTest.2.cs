@@ -4,8 +4,8 @@ namespace XiphTestProject
     public partial class FlacTaggerTest
     {
         /// <summary>
-        /// Absolute path, so the tests fail unless this file exists there.
+        /// The sample's copy in the test output folder, where the tests run.
         /// </summary>
-        private static string filename = @"D:\Personnel\Développement\Zenlavan.Xiph\Samples\flac_cover.flac";
+        private static string filename = "flac_cover.flac";
     }
 }

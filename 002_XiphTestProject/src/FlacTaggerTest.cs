@@ -16,7 +16,6 @@ namespace XiphTestProject
 
         private TestContext testContextInstance;
         private FlacTagger target;
-        private static string filename;
 
         #endregion
         #region Constructores

@@ -3,12 +3,12 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace XiphTestProject
 {
-    [TestClass]
     public partial class OggFlacTaggerTest
     {
         /// <summary>
-        /// Absolute local path; tests fail on machines without this sample file.
+        /// The sample's copy in the test output folder, where the tests run. All tests share
+        /// that one file and see each other's saved tags.
         /// </summary>
-        private static string filename = @"D:\Personnel\Développement\Zenlavan.Xiph\Samples\flac.ogg";
+        private static string filename = "flac.ogg";
     }
 }

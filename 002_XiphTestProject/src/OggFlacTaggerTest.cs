@@ -9,7 +9,7 @@ namespace XiphTestProject
     ///to contain all OggFlacTaggerTest Unit Tests
     ///</summary>
     [TestClass()]
-    public class OggFlacTaggerTest
+    public partial class OggFlacTaggerTest
     {
         private TestContext testContextInstance;
         /// <summary>
@@ -17,11 +17,6 @@ namespace XiphTestProject
         /// test reads the file afresh through this constructor.
         /// </summary>
         OggTagger target;
-        /// <summary>
-        /// Never assigned in the shown code, so every tagger here opens whatever this field holds;
-        /// all tests share that one file on disk and see each other's saved tags.
-        /// </summary>
-        static string filename;
 
         public OggFlacTaggerTest()
         {
@@ -129,7 +124,7 @@ namespace XiphTestProject
         [TestMethod()]
         public void OggFlacCodecTest()
         {
-            Assert.AreEqual(OggCodec.Flac, target.Codec);
+            Assert.AreEqual(OggCodec.FLAC, target.Codec);
         }
 
         /// <summary>

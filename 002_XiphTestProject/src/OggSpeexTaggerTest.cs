@@ -104,7 +104,7 @@ namespace XiphTestProject
         [TestMethod]
         public void SpeexBandTest()
         {
-            Assert.AreEqual(SpeexBand.UltraWide, target.SpeexBand);
+            Assert.AreEqual(SpeexBand.UltraWideband, target.SpeexBand);
         }
 
         [TestMethod]

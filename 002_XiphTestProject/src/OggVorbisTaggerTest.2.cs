@@ -6,8 +6,10 @@ namespace XiphTestProject
     public partial class OggVorbisTaggerTest
     {
         /// <summary>
-        /// Absolute path, so tests run only where this sample file exists.
+        /// The sample's copy in the test output folder, where the tests run. Every test reads and
+        /// rewrites this one file, so tags saved by one test stay in it for the tests that run
+        /// after.
         /// </summary>
-        private static string filename = "D:\\Personnel\\Développement\\Zenlavan.Xiph\\Samples\\vorbis.ogg";
+        private static string filename = "vorbis.ogg";
     }
 }

@@ -13,12 +13,6 @@ namespace XiphTestProject {
 		private TestContext testContextInstance;
 		private OggTagger target;
 		/// <summary>
-		/// The path is relative to the working directory, two levels up. Every test reads and
-		/// rewrites this one file, so tags saved by one test stay in it for the tests that run
-		/// after.
-		/// </summary>
-		private static string filename = @"..\..\test.ogg";
-		/// <summary>
 		///Gets or sets the test context which provides
 		///information about and functionality for the current test run.
 		///</summary>
@@ -86,7 +80,7 @@ namespace XiphTestProject {
 		///</summary>
 		[TestMethod()]
 		public void VorbisSamplesTest() {
-			// The expected values from here through the bitrate checks describe test.ogg itself.
+			// The expected values from here through the bitrate checks describe vorbis.ogg itself.
 			// Swapping in another sample file breaks these stream tests, not the library.
 			long expected = 10234991; 
 			long actual;
