@@ -77,11 +77,11 @@ namespace Zenlavan.Xiph
             long audioOffset;
             foreach (byte[] block in ReadBlocks(out audioOffset))
             {
-                if ((block[0] & 0x7F) == StreamInfoBlock)
+                if (BlockType(block) == StreamInfoBlock)
                 {
                     ReadStreamInfo(block, 4, out sampleRate, out channels, out bitsPerSample, out samples);
                 }
-                else if ((block[0] & 0x7F) == VorbisCommentBlock)
+                else if (BlockType(block) == VorbisCommentBlock)
                 {
                     ReadVorbisComment(new MemoryStream(block, 4, block.Length - 4), false);
                 }
@@ -97,11 +97,11 @@ namespace Zenlavan.Xiph
         {
             long audioOffset;
             List<byte[]> blocks = ReadBlocks(out audioOffset);
-            int paddingSize = blocks.Where(block => (block[0] & 0x7F) == PaddingBlock).Sum(block => block.Length);
-            blocks.RemoveAll(block => (block[0] & 0x7F) == PaddingBlock);
+            int paddingSize = blocks.Where(block => BlockType(block) == PaddingBlock).Sum(block => block.Length);
+            blocks.RemoveAll(block => BlockType(block) == PaddingBlock);
             byte[] comment = WriteVorbisComment(false);
             byte[] commentBlock = ((VorbisCommentBlock << 24) | comment.Length).ToBigEndian().Concat(comment).ToArray();
-            int commentIndex = blocks.FindIndex(block => (block[0] & 0x7F) == VorbisCommentBlock);
+            int commentIndex = blocks.FindIndex(block => BlockType(block) == VorbisCommentBlock);
             if (commentIndex < 0)
             {
                 blocks.Insert(1, commentBlock);
@@ -120,7 +120,7 @@ namespace Zenlavan.Xiph
             }
             for (int i = 0; i < blocks.Count; i++)
             {
-                blocks[i][0] = (byte)((blocks[i][0] & 0x7F) | (i == blocks.Count - 1 ? 0x80 : 0));
+                blocks[i][0] = (byte)(BlockType(blocks[i]) | (i == blocks.Count - 1 ? 0x80 : 0));
             }
             byte[] metadata = fLaC.Concat(blocks.SelectMany(block => block)).ToArray();
             if (inPlace)
@@ -139,6 +139,14 @@ namespace Zenlavan.Xiph
                     stream.Write(file, (int)audioOffset, file.Length - (int)audioOffset);
                 }
             }
+        }
+
+        /// <summary>
+        /// The type of a metadata block, from its header.
+        /// </summary>
+        private static int BlockType(byte[] block)
+        {
+            return block[0] & 0x7F;
         }
 
         /// <summary>

@@ -153,12 +153,12 @@ namespace Zenlavan.Xiph
                     return speexVersion;
                 }
                 Match aoTuV = Regex.Match(vendorString ?? string.Empty, @"aoTuV b([0-9.]+)");
-                Match libVorbis = Regex.Match(vendorString ?? string.Empty, @"libVorbis I (\d{8})");
-                string release;
                 if (aoTuV.Success)
                 {
                     return "aoTuV Beta " + aoTuV.Groups[1].Value;
                 }
+                Match libVorbis = Regex.Match(vendorString ?? string.Empty, @"libVorbis I (\d{8})");
+                string release;
                 return libVorbis.Success && libVorbisReleases.TryGetValue(libVorbis.Groups[1].Value, out release) ? release : null;
             }
         }
