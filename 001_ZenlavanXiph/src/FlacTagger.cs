@@ -74,6 +74,8 @@ namespace Zenlavan.Xiph
         public override void ReadMetadata(string fileName)
         {
             this.fileName = fileName;
+            vendorString = null;
+            tags.Clear();
             long audioOffset;
             foreach (byte[] block in ReadBlocks(out audioOffset))
             {

@@ -78,7 +78,8 @@ namespace XiphTestProject
         }
 
         /// <summary>
-        /// A file with no VORBIS_COMMENT block gets one after STREAMINFO.
+        /// A file with no VORBIS_COMMENT block, read by a tagger that held another file's tags,
+        /// has none, and gets a comment block after STREAMINFO.
         /// </summary>
         [TestMethod]
         public void FlacSaveWithoutCommentBlockTest()
@@ -89,8 +90,10 @@ namespace XiphTestProject
             string file = "uncommented.flac";
             File.WriteAllBytes(file, sample.Take(4).Concat(blocks.Where(block => (block[0] & 0x7F) != 4).SelectMany(block => block)).Concat(sample.Skip(audioOffset)).ToArray());
 
-            FlacTagger target = new FlacTagger(file);
+            FlacTagger target = new FlacTagger(Path.Combine("Samples", "flac_cover.flac"));
+            target.ReadMetadata(file);
             Assert.IsNull(target.Vendor);
+            Assert.AreEqual(0, target.TagsCount);
             target.Artist = "My artist";
             target.SaveMetadata();
 
