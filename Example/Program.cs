@@ -14,7 +14,7 @@ namespace Zenlavan.Xiph.Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("Usage: dotnet run --project 003_Example -- FILE [NAME=VALUE ...]");
+                Console.Error.WriteLine("Usage: dotnet run --project Example -- FILE [NAME=VALUE ...]");
                 return 1;
             }
             bool isFlac = Path.GetExtension(args[0]).Equals(".flac", StringComparison.OrdinalIgnoreCase);
