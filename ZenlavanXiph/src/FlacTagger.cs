@@ -160,7 +160,7 @@ namespace Zenlavan.Xiph
             List<byte[]> blocks = new List<byte[]>();
             using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
             {
-                if (!reader.ReadBytes(4).ArrayEquals(fLaC))
+                if (!reader.ReadBytes(fLaC.Length).ArrayEquals(fLaC))
                 {
                     throw new InvalidDataException(fileName + " is not a FLAC file.");
                 }

@@ -76,7 +76,7 @@ namespace Zenlavan.Xiph
                 return false;
             }
             br.BaseStream.Position = offset;
-            if (!br.ReadBytes(4).ArrayEquals(OggS))
+            if (!br.ReadBytes(OggS.Length).ArrayEquals(OggS))
             {
                 throw new InvalidDataException("No Ogg page at offset " + offset + ".");
             }
