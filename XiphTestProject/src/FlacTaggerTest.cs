@@ -65,7 +65,6 @@ namespace XiphTestProject
             FlacTagger target = new FlacTagger(filename);
             target.ClearTags();
             target.SaveMetadata();
-            target = null;
         }
         #endregion
 

@@ -52,7 +52,6 @@ namespace XiphTestProject
             // ClearTags only changes the in-memory list; nothing reaches the file until
             // SaveMetadata.
             target.SaveMetadata();
-            target = null;
         }
 
         #endregion

@@ -56,7 +56,6 @@ namespace XiphTestProject
             OggTagger ot = new OggTagger(filename);
             ot.ClearTags();
             ot.SaveMetadata();
-            ot = null;
         }
         #endregion
 

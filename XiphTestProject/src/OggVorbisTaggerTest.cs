@@ -35,7 +35,6 @@ namespace XiphTestProject {
 			OggTagger target2 = new OggTagger(OggVorbisTaggerTest.filename);
 			target2.ClearTags();
 			target2.SaveMetadata();
-			target2 = null;
 		}
 		#endregion
 		public OggVorbisTaggerTest() {
